@@ -101,7 +101,6 @@ namespace QTOControlLib
     /// Signature must stay parameter-for-parameter identical to QTEvent, including ref on Cancel,
     /// because the event sink forwards the interface call straight to this delegate.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _IQTControlEvents_QTEventEventHandler(
                                                             [System.Runtime.InteropServices.InAttribute()] int EventClass, 
@@ -114,13 +113,11 @@ namespace QTOControlLib
     /// Hidden from type library browsers and not exposed to COM, since these delegates exist only
     /// for managed subscribers.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _IQTControlEvents_SizeChangedEventHandler(
                                                                 [System.Runtime.InteropServices.InAttribute()] int Width, 
                                                                 [System.Runtime.InteropServices.InAttribute()] int Height);
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _IQTControlEvents_ErrorEventHandler(int ErrorCode, int Origin);
     
@@ -128,14 +125,12 @@ namespace QTOControlLib
     /// The MarshalAs BStr on StatusMessage must match the interface member so the string passes
     /// through unchanged.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _IQTControlEvents_StatusUpdateEventHandler(
                                                                 int StatusCodeType, 
                                                                 int StatusCode, 
                                                                 [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string StatusMessage);
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _IQTControlEvents_MouseDownEventHandler(
                                                             [System.Runtime.InteropServices.InAttribute()] short Button, 
@@ -143,7 +138,6 @@ namespace QTOControlLib
                                                             [System.Runtime.InteropServices.InAttribute()] short x, 
                                                             [System.Runtime.InteropServices.InAttribute()] short y);
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _IQTControlEvents_MouseUpEventHandler(
                                                         [System.Runtime.InteropServices.InAttribute()] short Button, 
@@ -151,7 +145,6 @@ namespace QTOControlLib
                                                         [System.Runtime.InteropServices.InAttribute()] short x, 
                                                         [System.Runtime.InteropServices.InAttribute()] short y);
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _IQTControlEvents_MouseMoveEventHandler(
                                                             [System.Runtime.InteropServices.InAttribute()] short Button, 

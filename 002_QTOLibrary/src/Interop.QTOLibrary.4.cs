@@ -99,6 +99,8 @@ namespace QTOLibrary
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void _FireQTEvent([In] int MsgClass, [In] int MsgID, [In] int Flags, [In] int MsgRef, [In, Out] ref bool Cancel);
+        public virtual extern event _IQTObjectEvents_ErrorEventHandler Error;
+        public virtual extern event _IQTObjectEvents_QTEventEventHandler QTEvent;
     }
 
     /// <summary>

@@ -4,7 +4,6 @@ namespace QTOLibrary
 {
     // Delegate wrapper for the event '_IQTObjectEvents::Error'
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void _IQTObjectEvents_ErrorEventHandler(int ErrorCode);
 
     /// <summary>
@@ -30,7 +29,6 @@ namespace QTOLibrary
 
     // Delegate wrapper for the event '_IQTObjectEvents::QTEvent'
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void _IQTObjectEvents_QTEventEventHandler([System.Runtime.InteropServices.InAttribute()] int EventClass, [System.Runtime.InteropServices.InAttribute()] int EventID, [System.Runtime.InteropServices.InAttribute()] int Flags, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] QTEventObject EventObject, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] ref bool Cancel);
 
     /// <summary>

@@ -555,6 +555,14 @@ namespace QTOLibrary {
         /// UCOMIConnectionPointContainer. No connection point is looked up until the first handler
         /// is added.
         /// </summary>
+        event _IQTObjectEvents_ErrorEventHandler _IQTObjectEvents_Event.Error {
+            add { this.add_Error(value); }
+            remove { this.remove_Error(value); }
+        }
+        event _IQTObjectEvents_QTEventEventHandler _IQTObjectEvents_Event.QTEvent {
+            add { this.add_QTEvent(value); }
+            remove { this.remove_QTEvent(value); }
+        }
         public _IQTObjectEvents_EventProvider(object container) {
             this.m_ConnectionPointContainer = ((UCOMIConnectionPointContainer)(container));
         }

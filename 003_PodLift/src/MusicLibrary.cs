@@ -122,8 +122,25 @@ namespace PodLift
 			}
 			return null;			
 		}
+		// writes the iPod's name, then each playlist's name followed by its tracks, one a line,
+		// their fields tab-separated
 		public void testDump(string dumpfile)
 		{
+			StreamWriter dump = new StreamWriter(dumpfile);
+			dump.WriteLine(ipodName);
+			foreach (Playlist playlist in playlistList)
+			{
+				dump.WriteLine(playlist.name);
+				foreach (Track track in playlist.trackList)
+				{
+					dump.WriteLine(String.Join("\t", new string[] {
+						track.trackID.ToString(), track.title, track.artist, track.album,
+						track.genre, track.trackNum.ToString(), track.composer, track.fileTypeStr,
+						track.path, track.fileType.ToString(), track.fileSize.ToString(),
+						track.trackLength.ToString(), track.bitRate.ToString(), track.mediaType.ToString() }));
+				}
+			}
+			dump.Close();
 		}
 		/************************************************
 		 *	protected inner class iTunesDBFile

@@ -30,10 +30,9 @@ namespace PodLift
 
 		public int Compare(object x, object y) 
 		{
-			// SubItems[column].ToString() yields the text of the subitem object, not just the cell
-			// value; throws if the item has fewer subitems than column.
-			string xval = ((ListViewItem)x).SubItems[column].ToString();
-			string yval = ((ListViewItem)y).SubItems[column].ToString();
+			// Compares the cell values; throws if the item has fewer subitems than column.
+			string xval = ((ListViewItem)x).SubItems[column].Text;
+			string yval = ((ListViewItem)y).SubItems[column].Text;
 			if (sortNumerical)
 			{
 				// pad the given numbers so that numbers sort numerically correct
