@@ -7,7 +7,7 @@ set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 bin=bin/Debug/net48
 
-install() {
+prepare() {
 	local missing=""
 	command -v mcs >/dev/null || missing="$missing mono-devel"
 	command -v xvfb-run >/dev/null || missing="$missing xvfb"
@@ -21,12 +21,12 @@ install() {
 
 case "${1:-}" in
 test)
-	install test
+	prepare test
 	cd "$here"
 	MONO_IOMAP=all xvfb-run -a mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" tests/PodLift.Tests/$bin/PodLift.Tests.dll
 	;;
 start)
-	install start
+	prepare start
 	mono "$here/stubs/QuickTime/$bin/QuickTimeRegistration.exe"
 	export MONO_IOMAP=all MONO_HELP_VIEWER="$here/stubs/HelpViewer/help-viewer.sh"
 	if [ -n "${DISPLAY:-}" ]; then
@@ -35,7 +35,7 @@ start)
 	exec xvfb-run -a mono "$here/003_PodLift/$bin/PodLift.exe"
 	;;
 ipod)
-	install ipod
+	prepare ipod
 	exec mono "$here/stubs/iPod/$bin/iPod.exe" "${@:2}"
 	;;
 *)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -29,10 +30,14 @@ namespace PodLift.Tests {
 			File.WriteAllBytes(song, new byte[] { 0xFF, 0xFB, 0x90, 0xC4, 1, 2, 3 });
 		}
 
+		// closing the windows deletes their temporary play files
 		public void Dispose() {
 			foreach (Form form in forms) {
+				form.Close();
 				form.Dispose();
 			}
+			Environment.CurrentDirectory = Path.GetTempPath();
+			Process.Start("rm", "-rf " + folder).WaitForExit();
 		}
 
 		protected string ITunes(string file) {

@@ -83,7 +83,7 @@ namespace PodLift.Tests {
 				Choose(form, "sueMenuItem");
 			});
 			Assert.Equal(new[] { "No iPod was found!", "No iPod was found!" }, seen);
-			Assert.Equal(0, Tracks(form).Items.Count);
+			Assert.Empty(Tracks(form).Items);
 		}
 	}
 }

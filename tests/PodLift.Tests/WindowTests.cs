@@ -115,7 +115,7 @@ namespace PodLift.Tests {
 			Choose(form, "playSongMenuItem");
 			Choose(form, "ejectMenuItem");
 			Assert.Empty(File.ReadAllLines(ITunes("iPods")));
-			Assert.Equal(0, Tracks(form).Items.Count);
+			Assert.Empty(Tracks(form).Items);
 			Assert.Empty(Get<ComboBox>(form, "sourcePlaylistDropList").Items);
 			Assert.Equal(new[] { "", "" }, new[] { Get<StatusBar>(form, "statusBar1").Text, Get<Label>(form, "trackNameLabel").Text });
 			List<string> seen = Answering(dialog => "OK", () => Choose(form, "ejectMenuItem"));
