@@ -110,8 +110,7 @@ namespace QTOControlLib
                                                             [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] ref bool Cancel);
     
     /// <summary>
-    /// Hidden from type library browsers and not exposed to COM, since these delegates exist only
-    /// for managed subscribers.
+    /// Not exposed to COM, since these delegates exist only for managed subscribers.
     /// </summary>
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _IQTControlEvents_SizeChangedEventHandler(
