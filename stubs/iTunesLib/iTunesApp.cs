@@ -100,6 +100,7 @@ namespace iTunesLib {
 			get { return new SourceCollection(); }
 		}
 
+		// an .m3u of that name that is already there keeps its tracks
 		public IITPlaylist CreatePlaylist(string playlistName) {
 			File.AppendAllText(Playlist.FileOf(playlistName), "");
 			return new Playlist(playlistName);
