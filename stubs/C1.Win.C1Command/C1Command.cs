@@ -23,14 +23,11 @@ namespace C1.Win.C1Command {
 	}
 
 	public class C1Command : Component {
-		private bool enabled = true;
-		private bool visible = true;
-
 		public string Name { get; set; }
 		public string Text { get; set; }
 		public Shortcut Shortcut { get; set; }
-		public bool Enabled { get { return enabled; } set { enabled = value; } }
-		public bool Visible { get { return visible; } set { visible = value; } }
+		public bool Enabled { get; set; } = true;
+		public bool Visible { get; set; } = true;
 		public event ClickEventHandler Click;
 
 		internal void OnClick() {
