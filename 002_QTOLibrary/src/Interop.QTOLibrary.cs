@@ -466,8 +466,9 @@ namespace QTOLibrary {
             System.Threading.Monitor.Enter(this);
             try {
                 // count is read before any RemoveAt, so the check for count <= 1 below means the
-                // helper being removed was the only one left.
-                int count = m_aEventSinkHelpers.Count;
+                // helper being removed was the only one left. With no handler added, or the last
+                // one removed, the list is null and counts as empty.
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < count)) {
                     // Only the first helper whose Error delegate equals the argument is removed. A
@@ -524,8 +525,8 @@ namespace QTOLibrary {
             try {
                 // The same rules as remove_Error apply. count is taken before removal, only the
                 // first matching helper goes, and removing the last one tears down the connection
-                // point.
-                int count = m_aEventSinkHelpers.Count;
+                // point. A null list counts as empty.
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < count)) {
                     do  {

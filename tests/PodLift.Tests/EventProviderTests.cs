@@ -47,6 +47,10 @@ namespace PodLift.Tests {
 				cancel = true;
 			};
 			_IQTObjectEvents_ErrorEventHandler onError = errorCode => heard += 100 * errorCode;
+			// removing before any handler was added changes nothing
+			events.QTEvent -= onEvent;
+			events.Error -= onError;
+			Assert.Equal(0, point.found);
 			events.QTEvent += onEvent;
 			events.Error += onError;
 			Assert.Equal(1, point.found);
