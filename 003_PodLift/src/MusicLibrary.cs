@@ -78,19 +78,29 @@ namespace PodLift
 			else
 				ipodDrive = drive;
 			iTunesDBFile iPodFile = new iTunesDBFile(drive);
-			// read iPod name, then the main library
-			ipodName = iPodFile.getiPodName();
-			tmpPlaylist = iPodFile.getMainLibrary();
-			playlistList.Add(tmpPlaylist);
-			//read each playlist
-			for (int i=1; i<iPodFile.PlaylistCount; i++)
+			// the database is closed also when reading it fails
+			try
 			{
-				// BinarySearch in readNextPlaylist needs this list ordered by trackID; playlist
-				// tracks are the same Track objects as in the library.
-				tmpPlaylist = iPodFile.readNextPlaylist(((Playlist)playlistList[0]).trackList);
-				playlistList.Add(tmpPlaylist);	
+				// read iPod name, then the main library
+				ipodName = iPodFile.getiPodName();
+				tmpPlaylist = iPodFile.getMainLibrary();
+				playlistList.Add(tmpPlaylist);
+				// BinarySearch in readNextPlaylist needs the tracks ordered by trackID, which the
+				// database need not keep, so it searches a sorted copy; the library keeps the
+				// database's order, and playlist tracks are the same Track objects as in it.
+				ArrayList tracksByID = (ArrayList)tmpPlaylist.trackList.Clone();
+				tracksByID.Sort(new TrackComparer());
+				//read each playlist
+				for (int i=1; i<iPodFile.PlaylistCount; i++)
+				{
+					tmpPlaylist = iPodFile.readNextPlaylist(tracksByID);
+					playlistList.Add(tmpPlaylist);	
+				}
 			}
-			iPodFile.Close();
+			finally
+			{
+				iPodFile.Close();
+			}
 		}
 		public static bool isIpod(string drive)
 		{
@@ -210,8 +220,17 @@ namespace PodLift
 
 				// check head of dbfile to determine how to process it
 				dbstream = File.OpenRead(dbFilepath);
-				// Reads the playlist count once at open; the stream is left at offset 0.
-				playlistCount = getPlaylistCount();
+				// Reads the playlist count once at open; the stream is left at offset 0. An
+				// unrecognized database closes the stream before the exception leaves.
+				try
+				{
+					playlistCount = getPlaylistCount();
+				}
+				catch
+				{
+					dbstream.Close();
+					throw;
+				}
 			}
 			public void Close()
 			{

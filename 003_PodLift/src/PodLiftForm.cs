@@ -262,6 +262,8 @@ loadingForm.Close();
 			trackListView.View = View.Details;
 			trackListView.FullRowSelect = true;
 			trackListView.HideSelection = false;
+			// removed first, so that each fill leaves the one handler
+			trackListView.ColumnClick -= new ColumnClickEventHandler(columnClick);
 			trackListView.ColumnClick += new ColumnClickEventHandler(columnClick);
 			
 			fillListView(sourcePlaylistDropList.SelectedIndex);
@@ -908,8 +910,8 @@ loadingForm.Close();
 
 		/// <summary>
 		/// Runs destinationPlaylist_Update first, which may prompt to create a playlist. An empty
-		/// name means the library playlist. Otherwise the result is the library playlist, or a user
-		/// playlist that is neither smart nor special.
+		/// name means the library playlist. Otherwise the result is the library playlist, a user
+		/// playlist that is neither smart nor special, or null.
 		/// </summary>
 		private IITPlaylist getDestinationPlaylistObject() {
 			destinationPlaylist_Update();
@@ -947,6 +949,8 @@ loadingForm.Close();
 							}
 						}
 					}
+					// no plain user playlist has that name
+					retVal = null;
 				}
 			} catch {
 				throw(new Exception("Error searching iTunes playlists."));
@@ -983,6 +987,7 @@ loadingForm.Close();
 					File.Copy(trackListView.SelectedItems[0].SubItems[pathColNo].Text, newTempFilename, true);
 				} catch {
 					MessageBox.Show(this, "Error copying temporary play file.", null, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+					return;
 				}
 				axQTControl1.URL = newTempFilename;
 				
@@ -1167,7 +1172,8 @@ loadingForm.Close();
 						
 						// On a name clash a counter goes between the name and the extension:
 						// "Song.mp3" becomes "Song0.mp3", then "Song1.mp3", until the name is
-						// free. The user is then asked, and on Cancel the copy is skipped.
+						// free. The user is then asked, and on Cancel the track is skipped, in
+						// iTunes too.
 						if (File.Exists(newFilename + trackListView.SelectedItems[i].SubItems[pathColNo].Text.Substring(trackListView.SelectedItems[i].SubItems[pathColNo].Text.Length-4))) {
 							userCancel = true;
 							string copyFilename = newFilename;
@@ -1195,6 +1201,9 @@ loadingForm.Close();
 						} catch (Exception f) {
 							MessageBox.Show(this, "There was an error copying the file.\n\n" + f.Message, null, MessageBoxButtons.OK, MessageBoxIcon.Stop);
 							break;
+						}
+						if (userCancel) {
+							continue;
 						}
 						// From here on the iTunes step uses the copy on disk rather than the file
 						// on the iPod, but only when copying is switched on.
@@ -1272,10 +1281,16 @@ loadingForm.Close();
 
 		private void settingsMenuItem_Click(object sender, C1.Win.C1Command.ClickEventArgs e) {
 			settingsForm.ShowDialog();
-			// The iTunes controls follow the setting as it stands after the dialog closes.
-			copyPlaylistMenuItem.Enabled = settingsForm.AddToiTunes; 
-			destinationCombo.Enabled = settingsForm.AddToiTunes;
-			itunesPlaylistLabel.Enabled = settingsForm.AddToiTunes;
+			// The iTunes controls follow the setting as it stands after the dialog closes, and
+			// stay disabled without iTunes.
+			copyPlaylistMenuItem.Enabled = settingsForm.AddToiTunes && ! thereIsNoiTunes; 
+			destinationCombo.Enabled = settingsForm.AddToiTunes && ! thereIsNoiTunes;
+			itunesPlaylistLabel.Enabled = settingsForm.AddToiTunes && ! thereIsNoiTunes;
+			// The destination list, filled at load only while adding to iTunes is on, is filled
+			// now.
+			if (! thereIsNoiTunes && settingsForm.AddToiTunes) {
+				reloadItunesPlaylistsMenuItem_Click(null, null);
+			}
 		}
 
 		private void selectAllMenuItem_Click(object sender, C1.Win.C1Command.ClickEventArgs e) {
@@ -1438,14 +1453,26 @@ loadingForm.Close();
 					}
 				} while (userChoice == DialogResult.Retry);
 				if (userChoice == DialogResult.Cancel) {
+					this.Cursor = Cursors.Default;
+					transferButton.Enabled = true;
+					copyProgressBar.Visible = false;
+					copyProgressLabel.Visible = false;
 					return;
 				}
 			} else {
-				MessageBox.Show(this, "You do not have iTunes installed, or it did not load correctly.", null, MessageBoxButtons.RetryCancel, MessageBoxIcon.Stop);
+				MessageBox.Show(this, "You do not have iTunes installed, or it did not load correctly.", null, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				this.Cursor = Cursors.Default;
+				transferButton.Enabled = true;
+				copyProgressBar.Visible = false;
+				copyProgressLabel.Visible = false;
 				return;
 			}
 			if (! settingsForm.AddToiTunes) {
 				MessageBox.Show(this, "You have elected not to transfer music into iTunes.  Please change\nyour settings if you want to duplicate this playlist in iTunes.", null, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				this.Cursor = Cursors.Default;
+				transferButton.Enabled = true;
+				copyProgressBar.Visible = false;
+				copyProgressLabel.Visible = false;
 				return;
 			}
 
@@ -1564,6 +1591,9 @@ loadingForm.Close();
 						} catch (Exception f) {
 							MessageBox.Show(this, "There was an error copying the file.\n\n" + f.Message, null, MessageBoxButtons.OK, MessageBoxIcon.Stop);
 							break;
+						}
+						if (userCancel) {
+							continue;
 						}
 						oldFilename = newFilename;
 					} //copyFiles

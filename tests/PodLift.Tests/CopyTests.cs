@@ -31,6 +31,12 @@ namespace PodLift.Tests {
 			Assert.Equal(new[] { "A file with this name already exists.  Create a new (similar) file name?" }, seen);
 			Assert.True(File.Exists(copy.Replace('\\', '/') + "0.mp3"));
 			Assert.Equal(new[] { copy + ".mp3", copy + "0.mp3" }, File.ReadAllLines(ITunes("Library.m3u")));
+
+			// declining the numbered name skips the track, in iTunes too
+			seen = Answering(dialog => "Cancel", () => Choose(form, "copyMenuItem"));
+			Assert.Equal(new[] { "A file with this name already exists.  Create a new (similar) file name?" }, seen);
+			Assert.False(File.Exists(copy.Replace('\\', '/') + "1.mp3"));
+			Assert.Equal(new[] { copy + ".mp3", copy + "0.mp3" }, File.ReadAllLines(ITunes("Library.m3u")));
 		}
 
 		[Fact]
@@ -91,17 +97,37 @@ namespace PodLift.Tests {
 		[Fact]
 		public void DuplicatePlaylistRecreatesTheShownIPodPlaylistButNotTheLibrary() {
 			LaySampleIPod();
-			SaveSettings(true, false, false, "T");
+			SaveSettings(true, true, false, "T");
 			PodLiftForm form = NewForm();
 			ComboBox playlists = Get<ComboBox>(form, "sourcePlaylistDropList");
-			playlists.SelectedIndex = 2;
+			playlists.SelectedIndex = 1;
 			Choose(form, "copyPlaylistMenuItem");
-			Assert.Equal(new[] { NOON_ON_IPOD }, File.ReadAllLines(ITunes("Quiet.m3u")));
-			Assert.True(Get<ComboBox>(form, "destinationCombo").Items.Contains("Quiet"));
+			string music = Path.Combine(folder, "Music");
+			string[] copies = { music + "\\Morning.mp3", music + "\\Noon_ Live.mp3" };
+			Assert.Equal(copies, File.ReadAllLines(ITunes("Road Trip.m3u")));
+			Assert.True(Get<ComboBox>(form, "destinationCombo").Items.Contains("Road Trip"));
+
+			// a track whose numbered name is declined is left out
+			playlists.SelectedIndex = 2;
+			List<string> seen = Answering(dialog => "Cancel", () => Choose(form, "copyPlaylistMenuItem"));
+			Assert.Equal(new[] { "A file with this name already exists.  Create a new (similar) file name?" }, seen);
+			Assert.Empty(File.ReadAllLines(ITunes("Quiet.m3u")));
 
 			playlists.SelectedIndex = 0;
-			List<string> seen = Answering(dialog => "OK", () => Choose(form, "copyPlaylistMenuItem"));
+			seen = Answering(dialog => "OK", () => Choose(form, "copyPlaylistMenuItem"));
 			Assert.Equal(new[] { "You may not use this method to transfer the entire contents of the iPod\nTo do that, select all and click Copy Tracks." }, seen);
+
+			// with adding to iTunes switched off, the window is given back as it was
+			Answering(dialog => {
+				Get<CheckBox>(dialog, "addToiTunesCheckBox").Checked = false;
+				return "OK";
+			}, () => Choose(form, "settingsMenuItem"));
+			playlists.SelectedIndex = 2;
+			seen = Answering(dialog => "OK", () => Choose(form, "copyPlaylistMenuItem"));
+			Assert.Equal(new[] { "You have elected not to transfer music into iTunes.  Please change\nyour settings if you want to duplicate this playlist in iTunes." }, seen);
+			Assert.True(Get<Button>(form, "transferButton").Enabled);
+			Assert.False(Get<ProgressBar>(form, "copyProgressBar").Visible);
+			Assert.Equal(Cursors.Default, form.Cursor);
 		}
 	}
 }

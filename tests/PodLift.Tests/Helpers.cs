@@ -112,7 +112,8 @@ namespace PodLift.Tests {
 
 		/// <summary>
 		/// Runs action and answers each dialog it opens, a message box or a modal form, with the
-		/// button whose text answer gives for it (null: the dialog is closed as it stands).
+		/// button whose text answer gives for it (null, or a button it lacks: the dialog is closed
+		/// as it stands).
 		/// Returns the message boxes' texts and the other dialogs' titles, in order.
 		/// </summary>
 		protected static List<string> Answering(Func<Form, string> answer, Action action) {
@@ -133,12 +134,14 @@ namespace PodLift.Tests {
 					FieldInfo text = dialog.GetType().GetField("msgbox_text", ANY);
 					seen.Add(text != null ? (string) text.GetValue(dialog) : dialog.Text);
 					string button = answer(dialog);
+					bool clicked = false;
 					foreach (Control control in dialog.Controls) {
 						if (control is Button && control.Text.Replace("&", "") == button) {
 							((Button) control).PerformClick();
+							clicked = true;
 						}
 					}
-					if (button == null) {
+					if (! clicked) {
 						dialog.Close();
 					}
 				}

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text;
 using Xunit;
 
 namespace PodLift.Tests {
@@ -18,6 +19,22 @@ namespace PodLift.Tests {
 			MusicLibrary.Track noon = (MusicLibrary.Track) all.trackList[1];
 			Assert.Equal(new object[] { 2, "Noon: Live", "AC/DC", "Second", "Pop", 10, "Composer", "MPEG audio file", "e:\\iPod_Control\\Music\\F00\\T0002.mp3", 7, 1 },
 				new object[] { noon.trackID, noon.title, noon.artist, noon.album, noon.genre, noon.trackNum, noon.composer, noon.fileTypeStr, noon.path, noon.fileSize, noon.mediaType });
+
+			// the same iPod with its tracks stored in falling trackID order: 3, 2, 1
+			byte[] db = File.ReadAllBytes("e:/iPod_Control/iTunes/iTunesDB");
+			for (int at = 0; at + 4 <= db.Length; at++) {
+				string id = Encoding.ASCII.GetString(db, at, 4);
+				int field = id == "mhit" ? at + 16 : id == "mhip" ? at + 24 : -1;
+				if (field >= 0) {
+					BitConverter.GetBytes(4 - BitConverter.ToInt32(db, field)).CopyTo(db, field);
+				}
+			}
+			File.WriteAllBytes("e:/iPod_Control/iTunes/iTunesDB", db);
+			library = new MusicLibrary();
+			all = (Playlist) library.PlaylistList[0];
+			roadTrip = (Playlist) library.PlaylistList[1];
+			Assert.Equal(new[] { 3, 2, 1 }, new[] { ((MusicLibrary.Track) all.trackList[0]).trackID, ((MusicLibrary.Track) all.trackList[1]).trackID, ((MusicLibrary.Track) all.trackList[2]).trackID });
+			Assert.Equal(new[] { all.trackList[0], all.trackList[1] }, roadTrip.trackList.ToArray());
 		}
 
 		[Fact]

@@ -124,9 +124,23 @@ namespace PodLift.Tests {
 
 		[Fact]
 		public void ModifiedSettingsAreSavedAndTheITunesControlsFollowThem() {
-			PodLiftForm form = sampleWindow();
+			LaySampleIPod();
+			SaveSettings(false, false, false, "T");
+			PodLiftForm form = NewForm();
+			ComboBox destination = Get<ComboBox>(form, "destinationCombo");
+			Assert.False(destination.Enabled);
+			// switched on after the start: the iTunes playlists are listed and copying uses them
+			Answering(dialog => {
+				Get<CheckBox>(dialog, "addToiTunesCheckBox").Checked = true;
+				return "OK";
+			}, () => Choose(form, "settingsMenuItem"));
+			Assert.True(destination.Enabled);
+			Assert.Equal(new[] { "Library" }, items(destination));
+			Tracks(form).Items[0].Selected = true;
+			Assert.Empty(Answering(dialog => "No", () => Choose(form, "copyMenuItem")));
+			Assert.Equal(new[] { "e:\\iPod_Control\\Music\\F00\\T0001.mp3" }, File.ReadAllLines(ITunes("Library.m3u")));
+
 			object duplicate = Get<object>(form, "copyPlaylistMenuItem");
-			Assert.True(Get<ComboBox>(form, "destinationCombo").Enabled);
 			List<string> seen = Answering(dialog => {
 				Get<CheckBox>(dialog, "addToiTunesCheckBox").Checked = false;
 				return "OK";
