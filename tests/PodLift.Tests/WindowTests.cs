@@ -146,7 +146,7 @@ namespace PodLift.Tests {
 				return "OK";
 			}, () => Choose(form, "settingsMenuItem"));
 			Assert.Equal(new[] { "PodLift Settings" }, seen);
-			Assert.False(Get<ComboBox>(form, "destinationCombo").Enabled);
+			Assert.False(destination.Enabled);
 			Assert.False((bool) duplicate.GetType().GetProperty("Enabled").GetValue(duplicate));
 			Assert.False(new PodLiftSettingsForm().AddToiTunes);
 		}
