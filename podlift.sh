@@ -30,9 +30,9 @@ start)
 	mono "$here/stubs/QuickTime/$bin/QuickTimeRegistration.exe"
 	export MONO_IOMAP=all MONO_HELP_VIEWER="$here/stubs/HelpViewer/help-viewer.sh"
 	if [ -n "${DISPLAY:-}" ]; then
-		exec mono "$here/003_PodLift/$bin/PodLift.exe"
+		exec mono "$here/PodLift/$bin/PodLift.exe"
 	fi
-	exec xvfb-run -a mono "$here/003_PodLift/$bin/PodLift.exe"
+	exec xvfb-run -a mono "$here/PodLift/$bin/PodLift.exe"
 	;;
 ipod)
 	prepare ipod
