@@ -417,9 +417,9 @@ public struct QTEventListener {
     }
     
     /// <summary>
-    /// TypeLibType 2 is the type-library flag for a creatable class.
+    /// FCanCreate marks a class that can be created directly.
     /// </summary>
-    [TypeLibType(((short)2))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport()]
     [Guid("A882BDEE-BD01-4B16-9EAF-04B74A43DF7C")]
     [ClassInterface(ClassInterfaceType.None)]
@@ -467,11 +467,10 @@ public struct QTEventListener {
     }
     
     /// <summary>
-    /// TypeLibType 4160 marks a dual, dispatchable interface. For a ComImport interface the
-    /// declaration order fixes the vtable slots, so members must not be reordered, added in the
-    /// middle or removed.
+    /// A dual, dispatchable interface. For a ComImport interface the declaration order fixes the
+    /// vtable slots, so members must not be reordered, added in the middle or removed.
     /// </summary>
-    [TypeLibType(((short)4160))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     [ComImport()]
     [Guid("7B63E33C-76F2-4891-A920-FBF4D91EE33F")]
     public interface IQTTrack : IQTObject {
@@ -530,7 +529,7 @@ public struct QTEventListener {
         void RemoveAnnotation([In()] int id);
     }
     
-    [TypeLibType(((short)4160))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     [ComImport()]
     [Guid("0C1EACCD-B10C-4930-83EB-F147E69F5572")]
     public interface IQTTracks : System.Collections.IEnumerable {
@@ -549,7 +548,7 @@ public struct QTEventListener {
         void Remove([In()] [MarshalAs(UnmanagedType.Struct)] object Item);
     }
     
-    [TypeLibType(((short)4160))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     [ComImport()]
     [Guid("3CEAE58F-44BD-4905-96DC-971D72780878")]
     public interface IQTUtils {
@@ -575,7 +574,7 @@ public struct QTEventListener {
         int QTErrorFromErrorCode([In()] int ErrorCode);
     }
     
-    [TypeLibType(((short)4160))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     [ComImport()]
     [Guid("B12C3545-BBDE-4664-A4C4-806FE12F15C3")]
     public interface IQTVRNode : IQTObject {
@@ -589,7 +588,7 @@ public struct QTEventListener {
         void _SetObjectProperty([In()] int propertyClass, [In()] int propertyID, [In()] int valueFormat, [In()] ref int valueBuffer, [In()] int valueBufferSize, [In()] int valueFlags, [In()] ref int paramArray, [In()] int paramArrayCount);
     }
     
-    [TypeLibType(((short)4160))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     [ComImport()]
     [Guid("5F3B7CC7-CA8A-4F35-AC3C-D9DD0CC7D729")]
     public interface IQTVRNodes : System.Collections.IEnumerable {

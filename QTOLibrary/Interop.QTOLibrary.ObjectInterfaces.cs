@@ -12,7 +12,7 @@ namespace QTOLibrary
     /// IQTObject Interface
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("508F76F6-A356-4779-A592-89AA398670BA")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IQTObject
     {
@@ -35,7 +35,7 @@ namespace QTOLibrary
     /// IQTQuickTime Interface
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("6D307784-BE9F-46D9-A8DA-21EFD156F3CA")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IQTQuickTime : QTOLibrary.IQTObject
     {
@@ -66,7 +66,7 @@ namespace QTOLibrary
     /// IQTSettings Interface
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("7C1139DF-A316-4C15-AD77-E32381887D08")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IQTSettings : QTOLibrary.IQTObject
     {
@@ -120,7 +120,7 @@ namespace QTOLibrary
     /// IQTStream Interface
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("BEE6A65B-92EB-4F66-8793-749905A024F4")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IQTStream : QTOLibrary.IQTObject
     {
@@ -143,7 +143,7 @@ namespace QTOLibrary
     /// IQTStreams Interface
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("D75A4EFE-6E14-4338-8800-2E7A91C07BE4")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IQTStreams : System.Collections.IEnumerable
     {

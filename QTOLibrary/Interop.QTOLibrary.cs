@@ -432,7 +432,7 @@ namespace QTOLibrary {
             // Asks the container for the connection point of the event interface identified by g.
             // The sinks advised on it must implement that interface.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out pPoint);
-            this.m_ConnectionPoint = ((UCOMIConnectionPoint)(pPoint));
+            this.m_ConnectionPoint = pPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
