@@ -106,7 +106,7 @@ namespace PodLift {
 		/// </summary>
 		private string destinationPlaylist = "";
 		private C1.Win.C1Command.C1CommandLink c1CommandLink18;
-		private C1.Win.C1Command.C1Command sueMenuItem;
+		private C1.Win.C1Command.C1Command loadiPodDBMenuItem;
 
 		public PodLiftForm() {
 			//constructor
@@ -361,7 +361,7 @@ loadingForm.Close();
 			this.c1CommandLink2 = new C1.Win.C1Command.C1CommandLink();
 			this.reloadMenuItem = new C1.Win.C1Command.C1Command();
 			this.c1CommandLink18 = new C1.Win.C1Command.C1CommandLink();
-			this.sueMenuItem = new C1.Win.C1Command.C1Command();
+			this.loadiPodDBMenuItem = new C1.Win.C1Command.C1Command();
 			this.c1CommandLink9 = new C1.Win.C1Command.C1CommandLink();
 			this.copyMenuItem = new C1.Win.C1Command.C1Command();
 			this.c1CommandLink22 = new C1.Win.C1Command.C1CommandLink();
@@ -486,7 +486,7 @@ loadingForm.Close();
 																						 this.c1CommandControl1,
 																						 this.copyPlaylistMenuItem,
 																						 this.reloadItunesPlaylistsMenuItem,
-																						 this.sueMenuItem});
+																						 this.loadiPodDBMenuItem});
 			this.c1CommandHolder1.ImageTransparentColor = System.Drawing.Color.Gainsboro;
 			this.c1CommandHolder1.LookAndFeel = C1.Win.C1Command.LookAndFeelEnum.Office2003;
 			this.c1CommandHolder1.Owner = this;
@@ -579,13 +579,13 @@ loadingForm.Close();
 			// 
 			// c1CommandLink18
 			// 
-			this.c1CommandLink18.Command = this.sueMenuItem;
+			this.c1CommandLink18.Command = this.loadiPodDBMenuItem;
 			// 
-			// sueMenuItem
+			// loadiPodDBMenuItem
 			// 
-			this.sueMenuItem.Name = "sueMenuItem";
-			this.sueMenuItem.Text = "&Load iPod DB";
-			this.sueMenuItem.Click += new C1.Win.C1Command.ClickEventHandler(this.sueMenuItem_Click);
+			this.loadiPodDBMenuItem.Name = "loadiPodDBMenuItem";
+			this.loadiPodDBMenuItem.Text = "&Load iPod DB";
+			this.loadiPodDBMenuItem.Click += new C1.Win.C1Command.ClickEventHandler(this.loadiPodDBMenuItem_Click);
 			// 
 			// c1CommandLink9
 			// 
@@ -719,7 +719,7 @@ loadingForm.Close();
 			this.itunesPlaylistLabel.TabIndex = 27;
 			this.itunesPlaylistLabel.Text = "iTunes Playlist:";
 			this.itunesPlaylistLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.itunesPlaylistLabel.Click += new System.EventHandler(this.label2_Click);
+			this.itunesPlaylistLabel.Click += new System.EventHandler(this.itunesPlaylistLabel_Click);
 			// 
 			// destinationCombo
 			// 
@@ -748,7 +748,7 @@ loadingForm.Close();
 			this.axQTControl1.Size = new System.Drawing.Size(264, 20);
 			this.axQTControl1.TabIndex = 13;
 			this.axQTControl1.QTEvent += new AxQTOControlLib._IQTControlEvents_QTEventEventHandler(this.axQTControl1_QTEvent);
-			this.axQTControl1.Enter += new System.EventHandler(this.axQTControl1_GotFocus);
+			this.axQTControl1.Enter += new System.EventHandler(this.axQTControl1_Enter);
 			// 
 			// trackNameLabel
 			// 
@@ -920,7 +920,7 @@ loadingForm.Close();
 			IITPlaylist retVal = null;
 			try {
 				if (destinationPlaylist == "") {
-					retVal = theiTunesApp.LibraryPlaylist;;
+					retVal = theiTunesApp.LibraryPlaylist;
 				} else {
 					// ItemByName may return a playlist of another kind with the same name, so the
 					// scan below looks for a plain user playlist of that name.
@@ -971,7 +971,7 @@ loadingForm.Close();
 
 		
 
-		private void axQTControl1_GotFocus(object sender, System.EventArgs e) {
+		private void axQTControl1_Enter(object sender, System.EventArgs e) {
 		
 		}
 
@@ -1314,7 +1314,6 @@ loadingForm.Close();
 				initializeListView();
 
 				int numTrax = ((Playlist) theLibrary.PlaylistList[0]).trackList.Count;
-				string numTraxPlaylistName = ((Playlist) theLibrary.PlaylistList[0]).name;
 				statusBar1.Text = "There are " + numTrax + " tracks on iPod \"" + theLibrary.iPodName + "\".";
 				statusBar1.Refresh();
 			} catch (Exception ex) {
@@ -1685,7 +1684,7 @@ loadingForm.Close();
 			destinationPlaylist = destinationCombo.SelectedItem.ToString();
 		}
 
-		private void label2_Click(object sender, System.EventArgs e) {
+		private void itunesPlaylistLabel_Click(object sender, System.EventArgs e) {
 		
 		}
 
@@ -1750,7 +1749,7 @@ loadingForm.Close();
 			destinationCombo.SelectAll();
 		}
 
-		private void sueMenuItem_Click(object sender, C1.Win.C1Command.ClickEventArgs e) {
+		private void loadiPodDBMenuItem_Click(object sender, C1.Win.C1Command.ClickEventArgs e) {
 			//identify iPod
 			string newDrive;
 			iPodDriveForm newiPodDrive = new iPodDriveForm();
@@ -1790,7 +1789,6 @@ loadingForm.Close();
 				initializeListView();
 
 				int numTrax = ((Playlist) theLibrary.PlaylistList[0]).trackList.Count;
-				string numTraxPlaylistName = ((Playlist) theLibrary.PlaylistList[0]).name;
 				statusBar1.Text = "There are " + numTrax + " tracks on iPod \"" + theLibrary.iPodName + "\".";
 				statusBar1.Refresh();
 			} catch (Exception ex) {

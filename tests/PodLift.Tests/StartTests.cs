@@ -80,7 +80,7 @@ namespace PodLift.Tests {
 			PodLiftForm form = null;
 			List<string> seen = Answering(dialog => "OK", () => {
 				form = NewForm();
-				Choose(form, "sueMenuItem");
+				Choose(form, "loadiPodDBMenuItem");
 			});
 			Assert.Equal(new[] { "No iPod was found!", "No iPod was found!" }, seen);
 			Assert.Empty(Tracks(form).Items);

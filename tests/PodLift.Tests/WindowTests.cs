@@ -96,13 +96,13 @@ namespace PodLift.Tests {
 		public void LoadIPodDBReadsTheOnlyIPodOrTheOneChosenOfSeveral() {
 			PodLiftForm form = sampleWindow();
 			Get<ComboBox>(form, "sourcePlaylistDropList").SelectedIndex = 2;
-			Assert.Empty(Answering(dialog => "OK", () => Choose(form, "sueMenuItem")));
+			Assert.Empty(Answering(dialog => "OK", () => Choose(form, "loadiPodDBMenuItem")));
 			Assert.Equal(3, Tracks(form).Items.Count);
 			LayIPod("f", "Other iPod", "Other|Someone|Else|3|");
 			List<string> seen = Answering(dialog => {
 				Get<ListBox>(dialog, "driveListBox").SelectedItem = "f";
 				return "OK";
-			}, () => Choose(form, "sueMenuItem"));
+			}, () => Choose(form, "loadiPodDBMenuItem"));
 			Assert.Equal(new[] { "Load iPod DB" }, seen);
 			Assert.Equal("There are 1 tracks on iPod \"Other iPod\".", Get<StatusBar>(form, "statusBar1").Text);
 			Assert.Equal(new[] { "Other" }, Column(form, 0));
